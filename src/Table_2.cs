@@ -8,17 +8,7 @@ using Telerik.OpenAccess;
 using Telerik.OpenAccess.SPI.dataobjects;
 using Telerik.OpenAccess.RT;
 using Telerik.OpenAccess.Metadata;
-using Telerik.OpenAccess.OADateTime;
-using Telerik.OpenAccess.RT.Linq.OAData;
-using Telerik.OpenAccess.RT.Linq;
-using Telerik.OpenAccess.DataAccess.Linq;
-using Telerik.OpenAccess.RT.Linq.Query;
 using Telerik.OpenAccess.SPI;
-using Telerik.OpenAccess.RT.LazyRetrieval;
-using Telerik.OpenAccess.Query;
-using Telerik.OpenAccess.Metadata.Fluent;
-using Telerik.OpenAccess.Runtime.Fetching;
-using Telerik.OpenAccess.DataAccess.Logging;
 
 namespace Repository
 {

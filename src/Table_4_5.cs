@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Telerik.OpenAccess.Metadata;
-using Telerik.OpenAccess.Data.Common;
-using Telerik.OpenAccess.Metadata.Fluent;
-using Telerik.OpenAccess.Metadata.Fluent.Advanced;
 using System.Reflection;
 using Telerik.OpenAccess;
 
