@@ -34,6 +34,7 @@ namespace Telerik.OpenAccess
         private readonly MetadataSource metadata;
         private readonly Dictionary<object, Entry> entries = new(ReferenceEqualityComparer.Instance);
         private readonly Dictionary<(Type, object), object> identity = new();
+        private readonly Dictionary<Type, Mapping> mappings = new();
         private object replacing;
         private object[] provided;
 
@@ -141,12 +142,14 @@ namespace Telerik.OpenAccess
 
         private Mapping Map(Type type)
         {
+            if (mappings.TryGetValue(type, out Mapping known))
+                return known;
             if (!metadata.Classes.TryGetValue(type, out string key))
                 throw new InvalidOperationException($"The model does not map the class {type.FullName}.");
             RuntimeHelpers.RunClassConstructor(type.TypeHandle);
             if (PersistentClassesRegistry.Types.TryGetValue(type, out var registered))
-                return new Mapping { Prototype = registered.Prototype, Fields = registered.Fields };
-            return new Mapping { Properties = type.GetProperties(), Key = type.GetProperty(key) };
+                return mappings[type] = new Mapping { Prototype = registered.Prototype, Fields = registered.Fields };
+            return mappings[type] = new Mapping { Properties = type.GetProperties(), Key = type.GetProperty(key) };
         }
 
         private Dictionary<object, object[]> Table(Type type)
