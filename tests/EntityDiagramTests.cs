@@ -139,12 +139,15 @@ public class EntityDiagramTests
 
         using EntityDiagram renaming = new EntityDiagram(connection);
         using EntityDiagram relinking = new EntityDiagram(connection);
+        using EntityDiagram reading = new EntityDiagram(connection);
         Table_2 renamed = renaming.Table_2.Single();
         Table_2 relinked = relinking.Table_2.Single();
+        Assert.Null(reading.Table_2.Single().Name);
         renamed.Name = name;
         Assert.True(renamed.OpenAccessEnhancedIsDirty("name"));
         renaming.SaveChanges();
         Assert.False(renamed.OpenAccessEnhancedIsDirty("name"));
+        reading.SaveChanges();
         relinked.Table_1 = relinking.Table_1.Single(t => t.Name == "second");
         relinking.SaveChanges();
 
@@ -167,6 +170,7 @@ public class EntityDiagramTests
         Assert.True(doomed.OpenAccessEnhancedIsDeleted());
         Assert.Single(watching.Table_5);
         deleting.SaveChanges();
+        watching.SaveChanges();
 
         Assert.Empty(watching.Table_5);
         Assert.Empty(watching.Table_3);

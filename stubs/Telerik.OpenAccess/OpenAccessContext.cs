@@ -41,6 +41,8 @@ namespace Telerik.OpenAccess
         private sealed class Entry
         {
             public bool[] Loaded;
+            /// <summary>Each slot's stored form as this context last read or wrote it; null for a new row.</summary>
+            public object[] Read;
             public readonly HashSet<int> Dirty = new();
             public bool IsNew, IsDeleted;
         }
@@ -119,14 +121,20 @@ namespace Telerik.OpenAccess
                         Release(o);
                         continue;
                     }
+                    // A row that another context deleted stays deleted.
+                    if (!entry.IsNew && !table.ContainsKey(key))
+                        continue;
                     object[] values = Values(o, entry);
                     object[] row = !entry.IsNew && table.TryGetValue(key, out object[] stored) ? (object[])stored.Clone() : new object[values.Length];
                     for (int i = 0; i < values.Length; i++)
                     {
-                        if (entry.Loaded[i])
-                            row[i] = ToStored(values[i]);
+                        // A stored row takes only the slots that this context changed, so it keeps what others saved.
+                        object value = ToStored(values[i]);
+                        if (entry.Loaded[i] && (entry.Read == null || entry.Dirty.Contains(i) || !SameStored(entry.Read[i], value)))
+                            row[i] = value;
                     }
                     table[key] = row;
+                    entry.Read = (object[])row.Clone();
                     identity[(o.GetType(), key)] = o;
                     entry.IsNew = false;
                     entry.Dirty.Clear();
@@ -185,7 +193,7 @@ namespace Telerik.OpenAccess
             }
             Mapping map = Map(type);
             object o = (object)map.Prototype?.OpenAccessEnhancedNewInstance(this, key) ?? Activator.CreateInstance(type);
-            entries[o] = new Entry { Loaded = Enumerable.Repeat(map.Prototype == null, map.Count).ToArray() };
+            entries[o] = new Entry { Loaded = Enumerable.Repeat(map.Prototype == null, map.Count).ToArray(), Read = (object[])row.Clone() };
             identity[(type, key)] = o;
             for (int i = 0; map.Prototype == null && i < map.Count; i++)
             {
@@ -236,6 +244,11 @@ namespace Telerik.OpenAccess
             return value is IEnumerable list && value is not string ? list.Cast<object>().Select(KeyOf).ToList() : value;
         }
 
+        private static bool SameStored(object read, object value)
+        {
+            return Equals(read, value) || read is List<object> readKeys && value is List<object> keys && readKeys.SequenceEqual(keys);
+        }
+
         private object FromStored(object stored, Type type)
         {
             if (stored is List<object> keys)
@@ -269,6 +282,8 @@ namespace Telerik.OpenAccess
             object[] row;
             lock (rows)
                 Table(pc.GetType()).TryGetValue(KeyOf(pc), out row);
+            if (row != null)
+                entries[pc].Read[field] = row[field];
             return Put(pc, field, row == null ? current : FromStored(row[field], Map(pc.GetType()).MemberType(field)));
         }
 
