@@ -125,7 +125,7 @@ namespace Telerik.OpenAccess
                     if (!entry.IsNew && !table.ContainsKey(key))
                         continue;
                     object[] values = Values(o, entry);
-                    object[] row = !entry.IsNew && table.TryGetValue(key, out object[] stored) ? (object[])stored.Clone() : new object[values.Length];
+                    object[] row = entry.IsNew ? new object[values.Length] : (object[])table[key].Clone();
                     for (int i = 0; i < values.Length; i++)
                     {
                         // A stored row takes only the slots that this context changed, so it keeps what others saved.
