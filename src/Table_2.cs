@@ -190,7 +190,6 @@ namespace Repository
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static void OpenAccessEnhancedSetiD(global::Repository.Table_2 _instance, string _value)
         {
-            global::Telerik.OpenAccess.SPI.dataobjects.StateManager manager = _instance.OpenAccessEnhancedStateManager;
             // iD has no flags check, unlike name. Whenever a state manager is attached, every
             // write to the key goes through setStringField.
             if (_instance.OpenAccessEnhancedStateManager != null)
@@ -227,7 +226,6 @@ namespace Repository
             // field.
             if (_instance.OpenAccessEnhancedFlags != 0)
             {
-                global::Telerik.OpenAccess.SPI.dataobjects.StateManager manager = _instance.OpenAccessEnhancedStateManager;
                 if (_instance.OpenAccessEnhancedStateManager != null)
                 {
                     _instance.OpenAccessEnhancedStateManager.setObjectField(_instance, 1 + OpenAccessEnhancedInheritedFieldCount, _instance.name, _value);
@@ -254,7 +252,6 @@ namespace Repository
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static void OpenAccessEnhancedSettable1(global::Repository.Table_2 _instance, global::Repository.Table_1 _value)
         {
-            global::Telerik.OpenAccess.SPI.dataobjects.StateManager manager = _instance.OpenAccessEnhancedStateManager;
             if (_instance.OpenAccessEnhancedStateManager != null)
             {
                 _instance.OpenAccessEnhancedStateManager.setObjectField(_instance, 2 + OpenAccessEnhancedInheritedFieldCount, _instance.table1, _value);
@@ -279,7 +276,6 @@ namespace Repository
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static void OpenAccessEnhancedSettable3(global::Repository.Table_2 _instance, global::System.Collections.Generic.IList<global::Repository.Table_3> _value)
         {
-            global::Telerik.OpenAccess.SPI.dataobjects.StateManager manager = _instance.OpenAccessEnhancedStateManager;
             if (_instance.OpenAccessEnhancedStateManager != null)
             {
                 _instance.OpenAccessEnhancedStateManager.setObjectField(_instance, 3 + OpenAccessEnhancedInheritedFieldCount, _instance.table3, _value);
