@@ -179,10 +179,10 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 					// ReplaceField and ProvideField.
 					int field = 0 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount;
 					if (!stateManager.isLoaded(instance, field)) 
-						return stateManager.getStringField(instance, field, ((global::Repository.Table_4_5)instance).bridgeName);
+						return stateManager.getStringField(instance, field, instance.bridgeName);
 				}
 			}
-			return ((global::Repository.Table_4_5)instance).bridgeName;
+			return instance.bridgeName;
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -197,11 +197,11 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 				global::Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = instance.OpenAccessEnhancedStateManager;
 				if (stateManager != null)
 				{
-					stateManager.setStringField(instance, 0 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount, ((global::Repository.Table_4_5)instance).bridgeName, value);
+					stateManager.setStringField(instance, 0 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount, instance.bridgeName, value);
 					return;
 				}
 			}
-			((global::Repository.Table_4_5)instance).bridgeName = value;
+			instance.bridgeName = value;
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -210,7 +210,7 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 		{
 			// Key fields are read straight from the field, with no lazy-load check, because they
 			// are copied in from the object id when the instance is created.
-			return ((global::Repository.Table_4_5)instance).iD4;
+			return instance.iD4;
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -222,17 +222,17 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 			global::Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = instance.OpenAccessEnhancedStateManager;
 			if (stateManager != null)
 			{
-				stateManager.setGuidField(instance, 1 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount, ((global::Repository.Table_4_5)instance).iD4, value);
+				stateManager.setGuidField(instance, 1 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount, instance.iD4, value);
 				return;
 			}
-			((global::Repository.Table_4_5)instance).iD4 = value;
+			instance.iD4 = value;
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 
 		public static System.Guid OpenAccessEnhancedGetiD5(global::Repository.Table_4_5 instance)
 		{
-			return ((global::Repository.Table_4_5)instance).iD5;
+			return instance.iD5;
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -242,10 +242,10 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 			global::Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = instance.OpenAccessEnhancedStateManager;
 			if (stateManager != null)
 			{
-				stateManager.setGuidField(instance, 2 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount, ((global::Repository.Table_4_5)instance).iD5, value);
+				stateManager.setGuidField(instance, 2 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount, instance.iD5, value);
 				return;
 			}
-			((global::Repository.Table_4_5)instance).iD5 = value;
+			instance.iD5 = value;
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -259,9 +259,9 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 				// the state manager supplies the related object.
 				int field = 3 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount;
 				if (!stateManager.isLoaded(instance, field)) 
-					return (global::Repository.Table_4)stateManager.getObjectField(instance, field, ((global::Repository.Table_4_5)instance).table4);
+					return (global::Repository.Table_4)stateManager.getObjectField(instance, field, instance.table4);
 			}
-			return ((global::Repository.Table_4_5)instance).table4;
+			return instance.table4;
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -271,10 +271,10 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 			global::Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = instance.OpenAccessEnhancedStateManager;
 			if (stateManager != null)
 			{
-				stateManager.setObjectField(instance, 3 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount, ((global::Repository.Table_4_5)instance).table4, value);
+				stateManager.setObjectField(instance, 3 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount, instance.table4, value);
 				return;
 			}
-			((global::Repository.Table_4_5)instance).table4 = value;
+			instance.table4 = value;
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -288,9 +288,9 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 				// 3.
 				int field = 4 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount;
 				if (!stateManager.isLoaded(instance, field)) 
-					return (global::Repository.Table_5)stateManager.getObjectField(instance, field, ((global::Repository.Table_4_5)instance).table5);
+					return (global::Repository.Table_5)stateManager.getObjectField(instance, field, instance.table5);
 			}
-			return ((global::Repository.Table_4_5)instance).table5;
+			return instance.table5;
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -300,10 +300,10 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 			global::Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = instance.OpenAccessEnhancedStateManager;
 			if (stateManager != null)
 			{
-				stateManager.setObjectField(instance, 4 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount, ((global::Repository.Table_4_5)instance).table5, value);
+				stateManager.setObjectField(instance, 4 + global::Repository.Table_4_5.OpenAccessEnhancedInheritedFieldCount, instance.table5, value);
 				return;
 			}
-			((global::Repository.Table_4_5)instance).table5 = value;
+			instance.table5 = value;
 		}
 
 
@@ -327,9 +327,9 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 			 // the index equals the slot. Any index outside 0..4 throws.
 			 switch(index - OpenAccessEnhancedInheritedFieldCount)
 			 {
-				 case 0: this.bridgeName = (System.String)this.OpenAccessEnhancedStateManager.replacingStringField(this, index); break;
-				 case 1: this.iD4 = (System.Guid)this.OpenAccessEnhancedStateManager.replacingGuidField(this, index); break;
-				 case 2: this.iD5 = (System.Guid)this.OpenAccessEnhancedStateManager.replacingGuidField(this, index); break;
+				 case 0: this.bridgeName = this.OpenAccessEnhancedStateManager.replacingStringField(this, index); break;
+				 case 1: this.iD4 = this.OpenAccessEnhancedStateManager.replacingGuidField(this, index); break;
+				 case 2: this.iD5 = this.OpenAccessEnhancedStateManager.replacingGuidField(this, index); break;
 				 case 3: this.table4 = (global::Repository.Table_4)this.OpenAccessEnhancedStateManager.replacingObjectField(this, index); break;
 				 case 4: this.table5 = (global::Repository.Table_5)this.OpenAccessEnhancedStateManager.replacingObjectField(this, index); break;
 				 default: throw new System.MemberAccessException("Internal error: struct slot access (replaceField_invalidSlotNumber, slot=-1)");
@@ -416,13 +416,12 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 			fieldInfo[2] = typeof(Table_4_5).GetField("iD5", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 			fieldInfo[3] = typeof(Table_4_5).GetField("table4", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 			fieldInfo[4] = typeof(Table_4_5).GetField("table5", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-			System.Type helper = null;
-            Type manifest = typeof(Table_4_5);
+			System.Type superClass = null;
 			
 			// Registers the type with the runtime, together with a prototype instance, so the
 			// runtime can create instances and ids through the NewInstance and NewObjectIdInstance
 			// methods.
-			Telerik.OpenAccess.RT.PersistentClassesRegistry.RegisterType(manifest, fieldInfo, helper, new Table_4_5());
+			Telerik.OpenAccess.RT.PersistentClassesRegistry.RegisterType(typeof(Table_4_5), fieldInfo, superClass, new Table_4_5());
 			
 		}
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -486,7 +485,6 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 			return instance;
 		}
 
-#pragma warning restore 1591
 #endregion Enhanced
     }
 }
