@@ -323,7 +323,7 @@ namespace Repository {
         
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public virtual void OpenAccessEnhancedCopyKeyFieldsToObjectId(object oid) {
-            Telerik.OpenAccess.RT.OID.GuidIdentity uidFieldSupplier = ((Telerik.OpenAccess.RT.OID.GuidIdentity)(oid));
+            Telerik.OpenAccess.RT.OID.GuidIdentity oidTyped = ((Telerik.OpenAccess.RT.OID.GuidIdentity)(oid));
             throw new System.MemberAccessException("Called CopyKeyFieldsToOjectId with Single Field Id.");
         }
         
@@ -333,10 +333,10 @@ namespace Repository {
         
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public virtual void OpenAccessEnhancedCopyKeyFieldsFromObjectId(object oid) {
-            // The cast fails for any identity type other than GuidIdentity. getKey is assumed to
-            // box a Guid.
+            // The cast fails for any identity type other than GuidIdentity, whose getKey gives the
+            // Guid.
             Telerik.OpenAccess.RT.OID.GuidIdentity oidTyped = ((Telerik.OpenAccess.RT.OID.GuidIdentity)(oid));
-            iD = ((System.Guid)(oidTyped.getKey()));
+            iD = oidTyped.getKey();
         }
         
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
