@@ -302,7 +302,7 @@ namespace Repository {
             // Reordering the array without changing those offsets would map database columns to
             // the wrong fields.
             OpenAccessEnhancedSlotCount = 3;
-            System.Reflection.FieldInfo[] persistentFields = new System.Reflection.FieldInfo[3];
+            System.Reflection.FieldInfo[] persistentFields = new System.Reflection.FieldInfo[OpenAccessEnhancedSlotCount];
             persistentFields[0] = typeof(Table_1).GetField("iD", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             persistentFields[1] = typeof(Table_1).GetField("name", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             persistentFields[2] = typeof(Table_1).GetField("table2", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -318,7 +318,7 @@ namespace Repository {
         
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public static int OpenAccessEnhancedGetManagedFieldCount() {
-            return (3 + OpenAccessEnhancedInheritedFieldCount);
+            return (OpenAccessEnhancedSlotCount + OpenAccessEnhancedInheritedFieldCount);
         }
         
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]

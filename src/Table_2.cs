@@ -418,11 +418,11 @@ namespace Repository
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         static Table_2()
         {
-            // The slot count, the array length, the four GetField names and the 4 in
-            // OpenAccessEnhancedGetManagedFieldCount must all agree. A renamed private field makes
-            // GetField return null for that slot.
+            // The slot count and the four GetField names must agree; the array length and
+            // OpenAccessEnhancedGetManagedFieldCount are taken from the slot count. A renamed
+            // private field makes GetField return null for that slot.
             OpenAccessEnhancedSlotCount = 4;
-            global::System.Reflection.FieldInfo[] persistentFields = new global::System.Reflection.FieldInfo[4];
+            global::System.Reflection.FieldInfo[] persistentFields = new global::System.Reflection.FieldInfo[OpenAccessEnhancedSlotCount];
             persistentFields[0] = typeof(global::Repository.Table_2).GetField("iD", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             persistentFields[1] = typeof(global::Repository.Table_2).GetField("name", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             persistentFields[2] = typeof(global::Repository.Table_2).GetField("table1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -443,7 +443,7 @@ namespace Repository
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static int OpenAccessEnhancedGetManagedFieldCount()
         {
-            return 4 + OpenAccessEnhancedInheritedFieldCount;
+            return OpenAccessEnhancedSlotCount + OpenAccessEnhancedInheritedFieldCount;
         }
        #endregion
     

@@ -394,7 +394,7 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 		}
 		
         /// <summary>
-        /// Must equal the number of persistent fields and the length of the fieldInfo array below.
+        /// Must equal the number of persistent fields; it is the length of the fieldInfo array below.
         /// </summary>
         private static readonly int OpenAccessEnhancedSlotCount = 5;
         
@@ -402,7 +402,7 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 		public static int OpenAccessEnhancedGetManagedFieldCount()
 		{
 			// Counts this class's 5 fields plus the inherited ones, which come to 0 here.
-			return 5 + OpenAccessEnhancedInheritedFieldCount;
+			return OpenAccessEnhancedSlotCount + OpenAccessEnhancedInheritedFieldCount;
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -410,7 +410,7 @@ public class ID : global::Telerik.OpenAccess.IObjectId
 		{
 			// The array index of each entry is its slot number. Renaming a field breaks GetField,
 			// because the lookup is by the field name as a string.
-			FieldInfo[] fieldInfo = new System.Reflection.FieldInfo[5];
+			FieldInfo[] fieldInfo = new System.Reflection.FieldInfo[OpenAccessEnhancedSlotCount];
 			fieldInfo[0] = typeof(Table_4_5).GetField("bridgeName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 			fieldInfo[1] = typeof(Table_4_5).GetField("iD4", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 			fieldInfo[2] = typeof(Table_4_5).GetField("iD5", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);

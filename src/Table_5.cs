@@ -344,7 +344,7 @@ namespace Repository
             // Array positions define the slot numbers: position 0 is iD, 1 is name, 2 is table45.
             // Reordering these lines or renaming a field without updating the switches breaks
             // loading and saving.
-            System.Reflection.FieldInfo[] fieldNames = new System.Reflection.FieldInfo[3];
+            System.Reflection.FieldInfo[] fieldNames = new System.Reflection.FieldInfo[OpenAccessEnhancedSlotCount];
 
             fieldNames[0] = typeof(Table_5).GetField("iD", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             fieldNames[1] = typeof(Table_5).GetField("name", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -363,7 +363,7 @@ namespace Repository
         {
             // Three managed fields on top of the inherited ones; with no persistent base class
             // this yields 3.
-            return 3 + OpenAccessEnhancedInheritedFieldCount;
+            return OpenAccessEnhancedSlotCount + OpenAccessEnhancedInheritedFieldCount;
         }
         // copyKeyFieldsToObjectId
         [EditorBrowsable(EditorBrowsableState.Never)]
