@@ -243,8 +243,8 @@ namespace Repository
         public virtual void OpenAccessEnhancedReplaceField(int field)
         {
             // Field numbers are absolute. Subtracting the inherited count maps them to local
-            // slots: 0 is iD, 1 is name, 2 is table45. This order must match the fieldNames array
-            // built in the static constructor.
+            // slots: 0 is iD, 1 is name, 2 is table45. This order must match the persistentFields
+            // array built in the static constructor.
             switch (field - OpenAccessEnhancedInheritedFieldCount)
             {
                 case 0:
@@ -344,18 +344,18 @@ namespace Repository
             // Array positions define the slot numbers: position 0 is iD, 1 is name, 2 is table45.
             // Reordering these lines or renaming a field without updating the switches breaks
             // loading and saving.
-            System.Reflection.FieldInfo[] fieldNames = new System.Reflection.FieldInfo[OpenAccessEnhancedSlotCount];
+            System.Reflection.FieldInfo[] persistentFields = new System.Reflection.FieldInfo[OpenAccessEnhancedSlotCount];
 
-            fieldNames[0] = typeof(Table_5).GetField("iD", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            fieldNames[1] = typeof(Table_5).GetField("name", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            fieldNames[2] = typeof(Table_5).GetField("table45", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            persistentFields[0] = typeof(Table_5).GetField("iD", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            persistentFields[1] = typeof(Table_5).GetField("name", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            persistentFields[2] = typeof(Table_5).GetField("table45", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
             // A null base type registers this class as the root of its hierarchy, consistent with
             // it deriving only from PersistenceCapable.
             System.Type baseClass = null;
             // The prototype instance is created while the static constructor runs, so the Table_5
             // constructor must not rely on registration having completed.
-            Telerik.OpenAccess.RT.PersistentClassesRegistry.RegisterType(typeof(Table_5), fieldNames, baseClass, new Table_5());
+            Telerik.OpenAccess.RT.PersistentClassesRegistry.RegisterType(typeof(Table_5), persistentFields, baseClass, new Table_5());
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
