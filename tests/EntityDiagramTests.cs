@@ -18,7 +18,7 @@ public class EntityDiagramTests
     }
 
     [Fact]
-    public void Job1_ContextsOnOneConnectionShareRows()
+    public void ContextsOnOneConnectionShareRows()
     {
         Table_5 row = new Table_5 { ID = Guid.NewGuid(), Name = "shared" };
         using (EntityDiagram context = new EntityDiagram())
@@ -34,14 +34,14 @@ public class EntityDiagramTests
         using EntityDiagram byAll = new EntityDiagram("Test1EntityDiagram", EntityDiagram.GetBackendConfiguration(), table5Only);
         foreach (EntityDiagram context in new[] { byConfiguration, byName, byMetadata, byAll })
             Assert.Equal("shared", context.Table_5.Single(t => t.ID == row.ID).Name);
-        using EntityDiagram other = new EntityDiagram(nameof(Job1_ContextsOnOneConnectionShareRows));
+        using EntityDiagram other = new EntityDiagram(nameof(ContextsOnOneConnectionShareRows));
         Assert.Empty(other.Table_5);
     }
 
     [Fact]
-    public void Job2_QueriesAreDeferredAndOneRowIsOneInstance()
+    public void QueriesAreDeferredAndOneRowIsOneInstance()
     {
-        string connection = nameof(Job2_QueriesAreDeferredAndOneRowIsOneInstance);
+        string connection = nameof(QueriesAreDeferredAndOneRowIsOneInstance);
         Table_1 parent = new Table_1 { ID = Guid.NewGuid(), Name = "parent" };
         Table_2 child = new Table_2 { ID = "child", Table_1 = parent };
         parent.Table_2.Add(child);
@@ -58,9 +58,9 @@ public class EntityDiagramTests
     }
 
     [Fact]
-    public void Job3_EachKindOfKeyReadsBack()
+    public void EachKindOfKeyReadsBack()
     {
-        string connection = nameof(Job3_EachKindOfKeyReadsBack);
+        string connection = nameof(EachKindOfKeyReadsBack);
         Guid name = Guid.NewGuid();
         Table_1 one = new Table_1 { ID = Guid.NewGuid(), Name = "one" };
         Table_2 two = new Table_2 { ID = "two", Name = name };
@@ -80,9 +80,9 @@ public class EntityDiagramTests
     }
 
     [Fact]
-    public void Job4_OneToManyRelationsLoadOnFirstUse()
+    public void OneToManyRelationsLoadOnFirstUse()
     {
-        string connection = nameof(Job4_OneToManyRelationsLoadOnFirstUse);
+        string connection = nameof(OneToManyRelationsLoadOnFirstUse);
         Table_1 parent = new Table_1 { ID = Guid.NewGuid(), Name = "parent" };
         Table_2 child = new Table_2 { ID = "child", Table_1 = parent };
         Table_3 grandchild = new Table_3 { ID = Guid.NewGuid(), Name = "grandchild", Table_2 = child };
@@ -106,9 +106,9 @@ public class EntityDiagramTests
     }
 
     [Fact]
-    public void Job5_BridgeNavigatesBothWaysAfterReload()
+    public void BridgeNavigatesBothWaysAfterReload()
     {
-        string connection = nameof(Job5_BridgeNavigatesBothWaysAfterReload);
+        string connection = nameof(BridgeNavigatesBothWaysAfterReload);
         Table_4 four = new Table_4 { ID = Guid.NewGuid(), Name = "four" };
         Table_5 five = new Table_5 { ID = Guid.NewGuid(), Name = "five" };
         foreach (string name in new[] { "first", "second" })
@@ -129,9 +129,9 @@ public class EntityDiagramTests
     }
 
     [Fact]
-    public void Job6_EditIsDirtyUntilSavedAndKeepsUnloadedFields()
+    public void EditIsDirtyUntilSavedAndKeepsUnloadedFields()
     {
-        string connection = nameof(Job6_EditIsDirtyUntilSavedAndKeepsUnloadedFields);
+        string connection = nameof(EditIsDirtyUntilSavedAndKeepsUnloadedFields);
         Table_1 first = new Table_1 { ID = Guid.NewGuid(), Name = "first" };
         Table_1 second = new Table_1 { ID = Guid.NewGuid(), Name = "second" };
         Store(connection, first, second, new Table_2 { ID = "row", Table_1 = first });
@@ -157,9 +157,9 @@ public class EntityDiagramTests
     }
 
     [Fact]
-    public void Job7_DeleteIsPendingUntilSaved()
+    public void DeleteIsPendingUntilSaved()
     {
-        string connection = nameof(Job7_DeleteIsPendingUntilSaved);
+        string connection = nameof(DeleteIsPendingUntilSaved);
         Store(connection, new Table_5 { ID = Guid.NewGuid() }, new Table_3 { ID = Guid.NewGuid() });
 
         using EntityDiagram deleting = new EntityDiagram(connection);
@@ -178,9 +178,9 @@ public class EntityDiagramTests
     }
 
     [Fact]
-    public void Job8_StateFollowsTheEntity()
+    public void StateFollowsTheEntity()
     {
-        string connection = nameof(Job8_StateFollowsTheEntity);
+        string connection = nameof(StateFollowsTheEntity);
         Table_1 row = new Table_1 { ID = Guid.NewGuid(), Name = "row" };
         Assert.False(row.OpenAccessEnhancedIsPersistent() || row.OpenAccessEnhancedIsNew() || row.OpenAccessEnhancedIsTransactional());
         Assert.Null(row.OpenAccessEnhancedGetObjectId());
@@ -212,7 +212,7 @@ public class EntityDiagramTests
     }
 
     [Fact]
-    public void Job9_BridgeKeyTextParsesBack()
+    public void BridgeKeyTextParsesBack()
     {
         Table_4_5.ID key = new Table_4_5.ID { iD4 = Guid.NewGuid(), iD5 = Guid.NewGuid() };
         Assert.Equal(key.iD4 + "-" + key.iD5, key.ToString());
