@@ -192,7 +192,7 @@ namespace Telerik.OpenAccess
                     return null;
             }
             Mapping map = Map(type);
-            object o = (object)map.Prototype?.OpenAccessEnhancedNewInstance(this, key) ?? Activator.CreateInstance(type);
+            object o = map.Prototype?.OpenAccessEnhancedNewInstance(this, key) ?? Activator.CreateInstance(type);
             entries[o] = new Entry { Loaded = Enumerable.Repeat(map.Prototype == null, map.Count).ToArray(), Read = (object[])row.Clone() };
             identity[(type, key)] = o;
             for (int i = 0; map.Prototype == null && i < map.Count; i++)
