@@ -95,9 +95,11 @@ namespace Telerik.OpenAccess
         public void SaveChanges()
         {
             // Objects reachable from managed ones, that no context manages, are stored with them.
+            // Each entity's values are read once here and written below.
+            Dictionary<object, object[]> current = new(ReferenceEqualityComparer.Instance);
             for (List<object> added = entries.Keys.ToList(); added.Count > 0; added.ForEach(Add))
             {
-                added = added.Where(o => !entries[o].IsDeleted).SelectMany(o => Values(o, entries[o])).SelectMany(Reached)
+                added = added.Where(o => !entries[o].IsDeleted).SelectMany(o => current[o] = Values(o, entries[o])).SelectMany(Reached)
                     .Where(o => !entries.ContainsKey(o) && !(o is PersistenceCapable pc && pc.OpenAccessEnhancedIsPersistent()))
                     .Distinct(ReferenceEqualityComparer.Instance).ToList();
             }
@@ -124,7 +126,7 @@ namespace Telerik.OpenAccess
                     // A row that another context deleted stays deleted.
                     if (!entry.IsNew && !table.ContainsKey(key))
                         continue;
-                    object[] values = Values(o, entry);
+                    object[] values = current[o];
                     object[] row = entry.IsNew ? new object[values.Length] : (object[])table[key].Clone();
                     for (int i = 0; i < values.Length; i++)
                     {
